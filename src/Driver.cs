@@ -80,8 +80,8 @@ namespace iofn
 		{
 			if(bytes.Length >= BINARY_LENGTH)
 			{
-				// Bit 7 of the byte holds the identifier flag and bit 0 the speed, so id is
-				// restored as 0 or 1 only.
+				// Bit 7 of the byte holds the id (0 or 1, as GetBytes saves it) and bit 0 the
+				// speed.
 				id = ((bytes[0] & 0x80) >> 7);
 				index = nIndex;
 				// Only bit 0 is read, so speed is always 0 (6Mbps) or 1 (12Mbps) after restoring.
@@ -104,12 +104,12 @@ namespace iofn
 		public override byte[] GetBytes()
 		{
 			byte[] bytes = new byte[BINARY_LENGTH];
-			// Bit 7 is set only for ids 2 and 3; any other id, including 0 and 1, is saved with
-			// bit 7 clear.
-			if(id==2 || id==3)
+			// Bit 7 is set for id 1, the id FromBytes restores from it; id 0 is saved with bit 7
+			// clear.
+			if(id==1)
 				bytes[0] = 0x80;
 			// Speed is OR-ed in unmasked, so it must stay 0 or 1 to keep the identifier bit
-			// intact. For example, id 2 at 12Mbps gives 0x81.
+			// intact. For example, id 1 at 12Mbps gives 0x81.
 			bytes[0] |= (byte)speed;
 			return bytes;
 		}

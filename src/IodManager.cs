@@ -209,6 +209,7 @@ namespace iofn
 				new stUnit(TYPE_XY16SK,	NAME_XY16SK,  32,  3 ,true, 1,false),
 				new stUnit(TYPE_XY16SC,	NAME_XY16SC, 	32,  3 ,true, 1,false),
 				new stUnit(TYPE_XY32SK,	NAME_XY32SK,  64,  3 ,true, 4,false),
+				new stUnit(TYPE_XY32SC,	NAME_XY32SC,  64,  3 ,true, 4,false),
 				new stUnit(TYPE_AD02AH,	NAME_AD02AH,  2,   4 ,true, 1,false),
 				new stUnit(TYPE_AD04AH,	NAME_AD04AH,  4,   4 ,true, 4,false),
 				new stUnit(TYPE_DA02AH,	NAME_DA02AH,  2,   4 ,true, 1,false),

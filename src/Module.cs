@@ -1501,7 +1501,7 @@ namespace iofn
 
 		/// <summary>
 		/// Caption 文字列の取得
-		/// <param name="type">Node Type (Input, Output, HyperNode)</param>
+		/// <param name="type">Caption type (LongCaption, ShortCaption)</param>
 		/// <returns>Caption 文字列</returns>
 		/// </summary>		
 		public string GetCaption( IodManagerBase.CaptionType type )
@@ -1510,14 +1510,13 @@ namespace iofn
 
 			switch( type )
 			{
-				case IodManagerBase.CaptionType.Input:
-				case IodManagerBase.CaptionType.Output:	
+				case IodManagerBase.CaptionType.LongCaption:
+				case IodManagerBase.CaptionType.ShortCaption:	
 						// A null name is concatenated as empty text, which gives a caption like
 						// "S-No.5 ()".
 						caption = "S-No." + id + " (" + name + ")";
 					break;
-				// Any other caption type, such as a hyper node, gets an empty string rather than
-				// null.
+				// Any other caption type gets an empty string rather than null.
 				default:
 					caption = string.Empty;
 					break;

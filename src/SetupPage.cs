@@ -414,7 +414,7 @@ namespace iofn
                     grdMdlList.CurrentRowIndex = ModuleList.Rows.Count - 1;
                 }
             }
-            lbDriverName.Text = manager.GetCaption(0, rootNode.ChainOfData, IodManager.CaptionType.InfPagee);
+            lbDriverName.Text = manager.GetCaption(0, rootNode.ChainOfData, IodManager.CaptionType.LongCaption);
             lbDriverName.Text += "\r\n" + (rootNode.Data as Driver).GetDetails();
         }
 
@@ -569,7 +569,7 @@ namespace iofn
 				// is refreshed because the module list does not change.
 				manager.NeedToUpdateNode(dynamicMod.ID, dynamicMod.Level,
 					rootNode.ChainOfData, dynamicMod, false, false);
-				lbDriverName.Text = manager.GetCaption(0, rootNode.ChainOfData, IodManager.CaptionType.InfPagee);
+				lbDriverName.Text = manager.GetCaption(0, rootNode.ChainOfData, IodManager.CaptionType.LongCaption);
 				lbDriverName.Text += "\r\n" + (rootNode.Data as Driver).GetDetails();
             }
             drvSetup.Dispose();

@@ -280,8 +280,8 @@ namespace iofn
 
 			switch (type)
 			{
-				case IodManagerBase.CaptionType.FULL:
-				case IodManagerBase.CaptionType.SHORT:
+				case IodManagerBase.CaptionType.LongCaption:
+				case IodManagerBase.CaptionType.ShortCaption:
 					switch (module.unit_type)
 					{
 						case UNIT_DI16:
