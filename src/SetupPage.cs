@@ -394,6 +394,9 @@ namespace iofn
             {
                 return;
             }
+            // The grid is let go of its table while the rows are reloaded: Mono's DataGrid fails
+            // when its bound list goes from empty to filled while it is shown.
+            grdMdlList.DataSource = null;
             foreach (IOTreeNode node in rootNode.Children)
             {
                 // Values follow the column order S-No, name, Detail Settings. Line breaks are
@@ -401,6 +404,7 @@ namespace iofn
                 ModuleList.LoadDataRow(new object[] { node.Data.ID, (node.Data as Module).name, (node.Data as Module).ditails.Replace("\r\n", "") }
                 , false);
             }
+            grdMdlList.DataSource = ModuleList;
             if (ModuleList.Rows.Count > 0
                 && grdMdlList.BindingContext[grdMdlList.DataSource, grdMdlList.DataMember].Count > 0
                 && grdMdlList.CurrentRowIndex >= 0)
