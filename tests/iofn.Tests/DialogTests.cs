@@ -180,7 +180,7 @@ namespace iofn.Tests
 			setup.Dispose();
 		}
 
-		/// <summary>Every visible control lies inside its parent, clear of its visible siblings, with its text in full.</summary>
+		/// <summary>Every visible control lies inside its parent, clear of its visible siblings, with its text in full and its list rows tall enough to draw it.</summary>
 		[Fact]
 		public void FormsAreLaidOutInsideThemselves()
 		{
@@ -206,6 +206,9 @@ namespace iofn.Tests
 				Assert.False(shown.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)), where + " overlaps a sibling");
 				if (c is Label || c is ButtonBase)
 					Assert.True(TextRenderer.MeasureText(c.Text, c.Font).Width <= c.Width, where + " cuts its text");
+				if (c is ComboBox)
+					using (ComboBox fresh = new ComboBox { Font = c.Font })
+						Assert.True(((ComboBox)c).ItemHeight >= fresh.ItemHeight, where + " draws its list rows too low for their text: " + ((ComboBox)c).ItemHeight + " < " + fresh.ItemHeight);
 				if (c is GroupBox)
 					CheckLayout(c);
 			}
