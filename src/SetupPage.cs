@@ -386,10 +386,7 @@ namespace iofn
             {
                 selIndex = grdMdlList.CurrentCell.RowNumber;
             }
-            if (grdMdlList.CanFocus)
-            {
-                ModuleList.Clear();
-            }
+            ModuleList.Clear();
             if (rootNode == null)
             {
                 return;

@@ -43,6 +43,9 @@ namespace iofn.Tests
 			manager.Reload(driver.ID);
 			Assert.Equal(2, Rows.Rows.Count);
 			Assert.Equal(2, manager.GetChildrenCount(0, new IONodeData[] { driver }));
+			window.Hide();
+			manager.Reload(driver.ID);
+			Assert.Equal(2, Rows.Rows.Count);
 
 			manager.Clear();
 			Assert.Empty(window.Controls);
