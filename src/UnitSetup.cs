@@ -486,9 +486,9 @@ namespace iofn
 				if (lsUnitType.Text == unit.name)
 				{
 					// m_bLoadEnd is set only in Load. Selections made in the constructor fire this
-					// handler first and keep the stored settings. After Load, picking a type
+					// handler first and keep the stored settings. After Load, picking another type
 					// resets the module but keeps its station number.
-					if (m_bLoadEnd)
+					if (m_bLoadEnd && (module.unit_type != unit.id || module.general_unit != unit.general_unit))
 					{
 						Sno = module.ID;
 						module.Initialize(0);

@@ -100,6 +100,7 @@ namespace iofn.Tests
 					Host.Find<Button>(details, "btOK").PerformClick();
 				});
 				Host.Find<Button>(setup, "btIODitails").PerformClick();
+				Host.Find<ComboBox>(setup, "cmbCtegory").SelectedIndex = 1;
 				Host.Find<Button>(setup, "btOK").PerformClick();
 			});
 			Click("btSetup");
