@@ -80,9 +80,9 @@ namespace iofn
 		{
 			if(bytes.Length >= BINARY_LENGTH)
 			{
-				// Bit 7 of the byte holds the id (0 or 1, as GetBytes saves it) and bit 0 the
+				// Bits 6-7 of the byte hold the id (0 to 3, as GetBytes saves it) and bit 0 the
 				// speed.
-				id = ((bytes[0] & 0x80) >> 7);
+				id = ((bytes[0] & 0xC0) >> 6);
 				index = nIndex;
 				// Only bit 0 is read, so speed is always 0 (6Mbps) or 1 (12Mbps) after restoring.
 				speed = bytes[0] & 0x01;
@@ -104,12 +104,10 @@ namespace iofn
 		public override byte[] GetBytes()
 		{
 			byte[] bytes = new byte[BINARY_LENGTH];
-			// Bit 7 is set for id 1, the id FromBytes restores from it; id 0 is saved with bit 7
-			// clear.
-			if(id==1)
-				bytes[0] = 0x80;
-			// Speed is OR-ed in unmasked, so it must stay 0 or 1 to keep the identifier bit
-			// intact. For example, id 1 at 12Mbps gives 0x81.
+			// The id goes to bits 6-7, where FromBytes restores it from.
+			bytes[0] = (byte)(id << 6);
+			// Speed is OR-ed in unmasked, so it must stay 0 or 1 to keep the identifier bits
+			// intact. For example, id 2 at 12Mbps gives 0x81.
 			bytes[0] |= (byte)speed;
 			return bytes;
 		}
@@ -127,9 +125,8 @@ namespace iofn
 
 		public void Initialize(int nIndex)
 		{
-			// The identifier takes the previous index before the index is replaced, so these two
-			// lines must stay in this order.
-			id = index;
+			// The identifier takes the new index.
+			id = nIndex;
 			index=nIndex;
 			speed = 0;
 		}

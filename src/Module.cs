@@ -379,7 +379,7 @@ namespace iofn
 		public void Initialize( int nIndex )
 		{
 			// 機器ＩＤ
-			id = index + 1;
+			id = nIndex + 1;
 			
 			// インデックス
 			index = nIndex;	

@@ -51,6 +51,9 @@ namespace iofn.Tests
 			IOTreeNode[] points = root.Children[0].Children;
 			Assert.Equal(16, points.Length);
 			Assert.Equal(15, points[15].Data.ID);
+			IONodeData[] moved = { driver, manager.CreateNodeData(1, 0) };
+			manager.SetDefaultToNode(1, moved, 4);
+			Assert.Equal(5, moved[1].ID);
 			Assert.IsType<Driver>(manager.CreateNodeData(0, 0, driver.GetBytes()));
 			Assert.IsType<Module>(manager.CreateNodeData(1, 0, module.GetBytes()));
 			Assert.IsType<Terminal>(manager.CreateNodeData(2, 0, points[0].Data.GetBytes()));
@@ -143,15 +146,17 @@ namespace iofn.Tests
 		[Fact]
 		public void DriverIdSurvivesSaveAndRestore()
 		{
-			Driver driver = (Driver)manager.CreateNodeData(0, 1);
-			driver.Initialize(0);
-			Assert.Equal(1, driver.ID);
-			Assert.Equal(1, new Driver(0, driver.GetBytes()).ID);
-			driver.ID = 0;
-			driver.speed = 1;
-			Driver back = new Driver(0, driver.GetBytes());
-			Assert.Equal(0, back.ID);
-			Assert.Equal(1, back.speed);
+			Driver driver = (Driver)manager.CreateNodeData(0, 0);
+			manager.SetDefaultToNode(0, new IONodeData[] { driver }, 2);
+			Assert.Equal(2, driver.ID);
+			for (int id = 0; id <= 3; id++)
+			{
+				driver.ID = id;
+				driver.speed = id % 2;
+				Driver back = new Driver(0, driver.GetBytes());
+				Assert.Equal(id, back.ID);
+				Assert.Equal(id % 2, back.speed);
+			}
 		}
 
 		[Fact]
