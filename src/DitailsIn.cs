@@ -51,8 +51,8 @@ namespace iofn
 				this.gpIO.Text = this.m_rm.GetString("OutName");
 				type = module.nOutType[0];
 			}
-			rdbBit.Checked = (type == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbWord.Checked = (type == eIoVarType.eIO_VAR_TYPE_INT);
+			rdbBit.Checked = (type == eIoVarType.bit);
+			rdbWord.Checked = (type == eIoVarType.integer);
 		}
 
 		/// <summary>
@@ -154,7 +154,7 @@ namespace iofn
 		/// </summary>
 		private void btOK_Click(object sender, System.EventArgs e)
 		{
-			eIoVarType type = (rdbBit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+			eIoVarType type = (rdbBit.Checked) ? eIoVarType.bit : eIoVarType.integer;
 			if(module.unit_type == UNIT_X16TS)
 			{
 				module.nInType[0] = type;

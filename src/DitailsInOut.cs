@@ -44,10 +44,10 @@ namespace iofn
 
 			module = mdl;
 
-			rdbInBit.Checked = (module.nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbInWord.Checked = (module.nInType[0] == eIoVarType.eIO_VAR_TYPE_INT);
-			rdbOutBit.Checked = (module.nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbOutWord.Checked = (module.nOutType[0] == eIoVarType.eIO_VAR_TYPE_INT);
+			rdbInBit.Checked = (module.nInType[0] == eIoVarType.bit);
+			rdbInWord.Checked = (module.nInType[0] == eIoVarType.integer);
+			rdbOutBit.Checked = (module.nOutType[0] == eIoVarType.bit);
+			rdbOutWord.Checked = (module.nOutType[0] == eIoVarType.integer);
 		}
 
 		/// <summary>
@@ -179,8 +179,8 @@ namespace iofn
 		/// </summary>
 		private void btOK_Click(object sender, System.EventArgs e)
 		{
-			module.nInType[0] = (rdbInBit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
-			module.nOutType[0] = (rdbOutBit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+			module.nInType[0] = (rdbInBit.Checked) ? eIoVarType.bit : eIoVarType.integer;
+			module.nOutType[0] = (rdbOutBit.Checked) ? eIoVarType.bit : eIoVarType.integer;
 		}
 	}
 }

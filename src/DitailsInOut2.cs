@@ -56,14 +56,14 @@ namespace iofn
 
 			module = mdl;
 
-			rdbIn1Bit.Checked = (module.nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbIn1Word.Checked = (module.nInType[0] == eIoVarType.eIO_VAR_TYPE_INT);
-			rdbIn2Bit.Checked = (module.nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbIn2Word.Checked = (module.nInType[1] == eIoVarType.eIO_VAR_TYPE_INT);
-			rdbOut1Bit.Checked = (module.nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbOut1Word.Checked = (module.nOutType[0] == eIoVarType.eIO_VAR_TYPE_INT);
-			rdbOut2Bit.Checked = (module.nOutType[1] == eIoVarType.eIO_VAR_TYPE_BOOL);
-			rdbOut2Word.Checked = (module.nOutType[1] == eIoVarType.eIO_VAR_TYPE_INT);
+			rdbIn1Bit.Checked = (module.nInType[0] == eIoVarType.bit);
+			rdbIn1Word.Checked = (module.nInType[0] == eIoVarType.integer);
+			rdbIn2Bit.Checked = (module.nInType[1] == eIoVarType.bit);
+			rdbIn2Word.Checked = (module.nInType[1] == eIoVarType.integer);
+			rdbOut1Bit.Checked = (module.nOutType[0] == eIoVarType.bit);
+			rdbOut1Word.Checked = (module.nOutType[0] == eIoVarType.integer);
+			rdbOut2Bit.Checked = (module.nOutType[1] == eIoVarType.bit);
+			rdbOut2Word.Checked = (module.nOutType[1] == eIoVarType.integer);
 		}
 
 		/// <summary>
@@ -255,10 +255,10 @@ namespace iofn
 		/// </summary>
 		private void btOK_Click(object sender, System.EventArgs e)
 		{
-			module.nInType[0] = (rdbIn1Bit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
-			module.nInType[1] = (rdbIn2Bit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
-			module.nOutType[0] = (rdbOut1Bit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
-			module.nOutType[1] = (rdbOut2Bit.Checked) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+			module.nInType[0] = (rdbIn1Bit.Checked) ? eIoVarType.bit : eIoVarType.integer;
+			module.nInType[1] = (rdbIn2Bit.Checked) ? eIoVarType.bit : eIoVarType.integer;
+			module.nOutType[0] = (rdbOut1Bit.Checked) ? eIoVarType.bit : eIoVarType.integer;
+			module.nOutType[1] = (rdbOut2Bit.Checked) ? eIoVarType.bit : eIoVarType.integer;
 		}
 	}
 }

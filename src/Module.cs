@@ -24,12 +24,12 @@ namespace iofn
 			general_unit = false;
 
 			nInType = new eIoVarType[2]{
-										eIoVarType.eIO_VAR_TYPE_BOOL,
-										eIoVarType.eIO_VAR_TYPE_BOOL
+										eIoVarType.bit,
+										eIoVarType.bit
 									   };
 			nOutType = new eIoVarType[2]{
-										 eIoVarType.eIO_VAR_TYPE_BOOL,
-										 eIoVarType.eIO_VAR_TYPE_BOOL
+										 eIoVarType.bit,
+										 eIoVarType.bit
 										};
 
 			nAD02_Action = 0;
@@ -158,16 +158,16 @@ namespace iofn
 				unit_type = bytes[1];
 				
 				// 入力１
-				nInType[0] = ( ( bytes[2] & 0x03 ) == 0 ) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+				nInType[0] = ( ( bytes[2] & 0x03 ) == 0 ) ? eIoVarType.bit : eIoVarType.integer;
 				
 				// 入力２
-				nInType[1] = ( ( bytes[2] & 0x0c ) == 0 ) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+				nInType[1] = ( ( bytes[2] & 0x0c ) == 0 ) ? eIoVarType.bit : eIoVarType.integer;
 				
 				// 出力１
-				nOutType[0] =( ( bytes[3] & 0x03 ) == 0 ) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+				nOutType[0] =( ( bytes[3] & 0x03 ) == 0 ) ? eIoVarType.bit : eIoVarType.integer;
 
 				// 出力２
-				nOutType[1] =( ( bytes[3] & 0x0c ) == 0 ) ? eIoVarType.eIO_VAR_TYPE_BOOL : eIoVarType.eIO_VAR_TYPE_INT;
+				nOutType[1] =( ( bytes[3] & 0x0c ) == 0 ) ? eIoVarType.bit : eIoVarType.integer;
 
 				// AD-02AHのパラメータ
 				{					
@@ -287,41 +287,41 @@ namespace iofn
 				case 0x02:						// FN-X16TS
 					// Only the first input type is written for single-word modules. The second
 					// entry is kept in memory but is lost on a round trip.
-					bytes[2] = (byte)( ( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x04:						// FN-X32TS
 					// Input 2 goes to 0x04 (bits 2-3) and input 1 to 0x01 (bits 0-1), matching the
 					// masks used in FromBytes.
-					bytes[2] = (byte)( (( nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x01) );
+					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
 				case 0x08:					// FN-Y08RL
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x10:					// FN-Y16SK
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x50:					// FN-Y16SC
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x09:					// FN-XY08TS
-					bytes[2] = (byte)( ( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x12:					//FN-XY16SK
-					bytes[2] = (byte)( ( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x52:					//FN-XY16SC
-					bytes[2] = (byte)( ( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
-					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x00 : 0x01 );
+					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
+					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
 				case 0x24:					//FN-XY32SK
-					bytes[2] = (byte)( (( nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x01) );
-					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x01) );
+					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
+					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
 				case 0x64:					//FN-XY32SC
-					bytes[2] = (byte)( (( nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x01) );
-					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL ) ? 0x0 : 0x01) );
+					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
+					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
 				case 0x81:					//FN-AD02AH					
 					// Shifts are not masked, so each value must fit its field: action 0-1, range
@@ -389,12 +389,12 @@ namespace iofn
 			general_unit = false;
 
 			nInType = new eIoVarType[2]{
-										   eIoVarType.eIO_VAR_TYPE_BOOL,
-										   eIoVarType.eIO_VAR_TYPE_BOOL
+										   eIoVarType.bit,
+										   eIoVarType.bit
 									   };
 			nOutType = new eIoVarType[2]{
-											eIoVarType.eIO_VAR_TYPE_BOOL,
-											eIoVarType.eIO_VAR_TYPE_BOOL
+											eIoVarType.bit,
+											eIoVarType.bit
 										};
 
 			nAD02_Action = 0;
@@ -436,7 +436,7 @@ namespace iofn
 					case 0x02:					// FN-X16TS
 						{
 							//入力1がビットならば16点、ワードならば1点
-							if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -450,7 +450,7 @@ namespace iofn
 					case 0x04:					// FN-X32TS
 						{
 							//入力1がビットならば16点、ワードならば1点
-							if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -460,7 +460,7 @@ namespace iofn
 							}
 
 							//入力2がビットならば16点、ワードならば1点
-							if(nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[1] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -474,7 +474,7 @@ namespace iofn
 					case 0x08:					// FN-Y08RL
 						{
 							//出力1がビットならば8点、ワードならば1点
-							if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[0] == eIoVarType.bit)
 							{
 								nSum += 8;
 							}
@@ -489,7 +489,7 @@ namespace iofn
 					case 0x50:					// FN-Y16SC
 						{
 							//出力1がビットならば16点、ワードならば1点
-							if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -503,7 +503,7 @@ namespace iofn
 					case 0x09:					// FN-XY08TS
 						{
 							//入力1がビットならば8点、ワードならば1点
-							if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[0] == eIoVarType.bit)
 							{
 								nSum += 8;
 							}
@@ -513,7 +513,7 @@ namespace iofn
 							}
 
 							//出力1がビットならば8点、ワードならば1点
-							if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[0] == eIoVarType.bit)
 							{
 								nSum += 8;
 							}
@@ -528,7 +528,7 @@ namespace iofn
 					case 0x52:					// FN-XY16SC
 						{
 							//入力1がビットならば16点、ワードならば1点
-							if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -538,7 +538,7 @@ namespace iofn
 							}
 
 							//出力1がビットならば16点、ワードならば1点
-							if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -553,7 +553,7 @@ namespace iofn
 					case 0x64:					// FN-XY32SC
 						{
 							//入力1がビットならば16点、ワードならば1点
-							if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -563,7 +563,7 @@ namespace iofn
 							}
 
 							//入力2がビットならば16点、ワードならば1点
-							if(nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nInType[1] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -573,7 +573,7 @@ namespace iofn
 							}
 
 							//出力1がビットならば16点、ワードならば1点
-							if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[0] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -583,7 +583,7 @@ namespace iofn
 							}
 
 							//出力2がビットならば16点、ワードならば1点
-							if(nOutType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+							if(nOutType[1] == eIoVarType.bit)
 							{
 								nSum += 16;
 							}
@@ -788,7 +788,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
 						//1入力目がBOOL型ならば、
-						if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + 
 										rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME );
@@ -806,7 +806,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1入力目がBOOL型ならば、
-						if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -819,7 +819,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//2入力目がBOOL型ならば、
-						if(nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[1] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -834,7 +834,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 8.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1出力目がBOOL型ならば、
-						if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -850,7 +850,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1出力目がBOOL型ならば、
-						if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -865,7 +865,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 8.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
 						//1入力目がBOOL型ならば、
-						if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -878,7 +878,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 8.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1出力目がBOOL型ならば、
-						if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -894,7 +894,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
 						//1入力目がBOOL型ならば、
-						if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -907,7 +907,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1出力目がBOOL型ならば、
-						if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -923,7 +923,7 @@ namespace iofn
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
 						//1入力目がBOOL型ならば、
-						if(nInType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -936,7 +936,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
 						//2入力目がBOOL型ならば、
-						if(nInType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nInType[1] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -949,7 +949,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//1出力目がBOOL型ならば、
-						if(nOutType[0] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[0] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}
@@ -962,7 +962,7 @@ namespace iofn
 								   rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
 						//2出力目がBOOL型ならば、
-						if(nOutType[1] == eIoVarType.eIO_VAR_TYPE_BOOL)
+						if(nOutType[1] == eIoVarType.bit)
 						{
 							ditails +=  " " + rm.GetString( VARTYPE_NAME ) + ":" + rm.GetString( BIT_NAME ) + "\r\n";
 						}

@@ -60,20 +60,20 @@ namespace iofn
 			switch (module.unit_type)
 			{
 				case UNIT_DI32:
-					if (module.nInType[0] == eIoVarType.IOD_VARTYPE_WORD && id > 0)
+					if (module.nInType[0] == eIoVarType.integer && id > 0)
 						subno = 15;
 					no = id + subno;
 					break;
 
 				case UNIT_DIO8:
-					if (module.nInType[0] == eIoVarType.IOD_VARTYPE_WORD && id > 0)
+					if (module.nInType[0] == eIoVarType.integer && id > 0)
 						subno = 7;
 					no = id + subno;
 					break;
 
 				case UNIT_DIO16:
 				case UNIT_DIO16_EX:
-					if (module.nInType[0] == eIoVarType.IOD_VARTYPE_WORD && id > 0)
+					if (module.nInType[0] == eIoVarType.integer && id > 0)
 						subno = 15;
 					no = id + subno;
 					break;
@@ -83,16 +83,16 @@ namespace iofn
 				// 17, then 32, 47, so ids 0..3 map to 0, 16, 32, 48.
 				case UNIT_DIO32:
 				case UNIT_DIO32_EX:
-					if (module.nInType[0] == eIoVarType.IOD_VARTYPE_WORD && id > 0)
+					if (module.nInType[0] == eIoVarType.integer && id > 0)
 						subno = 15;
 					// The test uses id + subno, the position already shifted by earlier banks, so
 					// that a word-typed first bank is counted before deciding whether this id
 					// falls in the second bank.
-					if (module.nInType[1] == eIoVarType.IOD_VARTYPE_WORD && (id + subno) > 16)
+					if (module.nInType[1] == eIoVarType.integer && (id + subno) > 16)
 						subno += 15;
-					if (module.nOutType[0] == eIoVarType.IOD_VARTYPE_WORD && (id + subno) > 32)
+					if (module.nOutType[0] == eIoVarType.integer && (id + subno) > 32)
 						subno += 15;
-					if (module.nOutType[1] == eIoVarType.IOD_VARTYPE_WORD && (id + subno) > 48)
+					if (module.nOutType[1] == eIoVarType.integer && (id + subno) > 48)
 						subno += 15;
 					no = id + subno;
 					break;
@@ -203,8 +203,8 @@ namespace iofn
 				// GetBytes does not survive a round trip.
 				this.atter = (int)(bytes[6] & 0x78) >> 3;
 				// Any set bit of 0x6 reads as word, but GetBytes only ever writes 2.
-				this.vartype = (bytes[6] & 0x6) == 0 ? eIoVarType.IOD_VARTYPE_BIT : eIoVarType.IOD_VARTYPE_WORD;
-				this.iotype = (bytes[6] & 0x1) == 0 ? eIoInOutType.IOD_INOUTTYPE_IN : eIoInOutType.IOD_INOUTTYPE_OUT;
+				this.vartype = (bytes[6] & 0x6) == 0 ? eIoVarType.bit : eIoVarType.integer;
+				this.iotype = (bytes[6] & 0x1) == 0 ? eIoInOutType.input : eIoInOutType.output;
 			}
 			else
 			{
@@ -230,7 +230,7 @@ namespace iofn
 			bytes[5] = (byte)((this.varid & 0xff00) >> 8);
 			// Byte 6 packs atter in bits 3..6, the word flag as 2 and the output flag as 1. Only
 			// the low byte of id and BitNo and the low 16 bits of DevOffset and varid are kept.
-			bytes[6] = (byte)((this.atter << 3) | (this.vartype == eIoVarType.IOD_VARTYPE_BIT ? 0 : 2) | (this.iotype == eIoInOutType.IOD_INOUTTYPE_IN ? 0 : 1));
+			bytes[6] = (byte)((this.atter << 3) | (this.vartype == eIoVarType.bit ? 0 : 2) | (this.iotype == eIoInOutType.input ? 0 : 1));
 			return bytes;
 		}
 
@@ -271,11 +271,11 @@ namespace iofn
 			string cap = null;
 			// The prefix is computed before the type switch, but the analog and actuator branches
 			// return without it.
-			if (this.GetInOutType(module) == eIoInOutType.IOD_INOUTTYPE_IN)
+			if (this.GetInOutType(module) == eIoInOutType.input)
 				cap = TRM_IN_NAME;
 			else
 				cap = TRM_OUT_NAME;
-			if (this.GetVarType(module) == eIoVarType.IOD_VARTYPE_WORD)
+			if (this.GetVarType(module) == eIoVarType.integer)
 				cap += "W";
 
 			switch (type)
@@ -375,58 +375,58 @@ namespace iofn
 			{
 				case UNIT_DI16:
 				case UNIT_DI32:
-					return eIoInOutType.IOD_INOUTTYPE_IN;
+					return eIoInOutType.input;
 
 				case UNIT_DO8:
 				case UNIT_DO16:
 				case UNIT_DO16_EX:
-					return eIoInOutType.IOD_INOUTTYPE_OUT;
+					return eIoInOutType.output;
 
 				case UNIT_DIO8:
 					if (idxno(module) > 7)
-						return eIoInOutType.IOD_INOUTTYPE_OUT;
+						return eIoInOutType.output;
 					else
-						return eIoInOutType.IOD_INOUTTYPE_IN;
+						return eIoInOutType.input;
 
 				case UNIT_DIO16:
 				case UNIT_DIO16_EX:
 					if (idxno(module) > 15)
-						return eIoInOutType.IOD_INOUTTYPE_OUT;
+						return eIoInOutType.output;
 					else
-						return eIoInOutType.IOD_INOUTTYPE_IN;
+						return eIoInOutType.input;
 
 				case UNIT_DIO32:
 				case UNIT_DIO32_EX:
 					if (idxno(module) > 31)
-						return eIoInOutType.IOD_INOUTTYPE_OUT;
+						return eIoInOutType.output;
 					else
-						return eIoInOutType.IOD_INOUTTYPE_IN;
+						return eIoInOutType.input;
 
 				case UNIT_AI_1:
 				case UNIT_AI_2:
-					return eIoInOutType.IOD_INOUTTYPE_IN;
+					return eIoInOutType.input;
 				case UNIT_AO_1:
 				case UNIT_AO_2:
-					return eIoInOutType.IOD_INOUTTYPE_OUT;
+					return eIoInOutType.output;
 				case UNIT_MOD_ACTUATOR:
 				{
 					int tmp = idxno(module);
 					switch (tmp)
 					{
 						case 0:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 1:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 2:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 3:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 4:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 5:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 6:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						default:
 							break;
 					}
@@ -437,25 +437,25 @@ namespace iofn
 					switch (idxno(module))
 					{
 						case 0:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 1:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 2:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 3:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 4:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 5:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						case 6:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 7:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 8:
-							return eIoInOutType.IOD_INOUTTYPE_OUT;
+							return eIoInOutType.output;
 						case 9:
-							return eIoInOutType.IOD_INOUTTYPE_IN;
+							return eIoInOutType.input;
 						default:
 							break;
 					}
@@ -464,7 +464,7 @@ namespace iofn
 				default:
 					break;
 			}
-			return eIoInOutType.IOD_INOUTTYPE_IN;
+			return eIoInOutType.input;
 		}
 
 		/// <summary>
@@ -519,16 +519,16 @@ namespace iofn
 				case UNIT_AI_2:
 				case UNIT_AO_1:
 				case UNIT_AO_2:
-					return eIoVarType.IOD_VARTYPE_WORD;
+					return eIoVarType.integer;
 				case UNIT_MOD_ACTUATOR:
 				case UNIT_MOD_ACTUATOR_CH:
 				{
-					return eIoVarType.IOD_VARTYPE_WORD;
+					return eIoVarType.integer;
 				}
 				default:
 					break;
 			}
-			return eIoVarType.IOD_VARTYPE_BIT;
+			return eIoVarType.bit;
 		}
 	}
 }

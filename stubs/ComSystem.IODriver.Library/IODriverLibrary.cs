@@ -14,10 +14,6 @@ namespace ComSystem.IODriver.Library
 		bit,
 		integer,
 		LONG,
-		IOD_VARTYPE_BIT = bit,
-		eIO_VAR_TYPE_BOOL = bit,
-		IOD_VARTYPE_WORD = integer,
-		eIO_VAR_TYPE_INT = integer,
 	}
 
 	public enum eIoInOutType
@@ -25,8 +21,6 @@ namespace ComSystem.IODriver.Library
 		unknown,
 		input,
 		output,
-		IOD_INOUTTYPE_IN = input,
-		IOD_INOUTTYPE_OUT = output,
 	}
 
 	public class IODriverIdentity

@@ -43,8 +43,8 @@ namespace iofn.Tests
 		{
 			Module module = NewModule(IodManager.TYPE_Y16SK);
 			Use(new DitailsIn(module), d => Check(d, "rdbWord"));
-			Assert.Equal(eIoVarType.eIO_VAR_TYPE_INT, module.nOutType[0]);
-			Assert.Equal(eIoVarType.eIO_VAR_TYPE_BOOL, module.nInType[0]);
+			Assert.Equal(eIoVarType.integer, module.nOutType[0]);
+			Assert.Equal(eIoVarType.bit, module.nInType[0]);
 			Assert.Equal(1, module.def_count);
 		}
 

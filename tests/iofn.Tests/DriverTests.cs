@@ -279,10 +279,10 @@ namespace iofn.Tests
 		/// <summary>Bits 0..3 of banks make nInType[0], nInType[1], nOutType[0], nOutType[1] words.</summary>
 		static void SetWordBanks(Module module, int banks)
 		{
-			module.nInType[0] = (banks & 1) != 0 ? eIoVarType.eIO_VAR_TYPE_INT : eIoVarType.eIO_VAR_TYPE_BOOL;
-			module.nInType[1] = (banks & 2) != 0 ? eIoVarType.eIO_VAR_TYPE_INT : eIoVarType.eIO_VAR_TYPE_BOOL;
-			module.nOutType[0] = (banks & 4) != 0 ? eIoVarType.eIO_VAR_TYPE_INT : eIoVarType.eIO_VAR_TYPE_BOOL;
-			module.nOutType[1] = (banks & 8) != 0 ? eIoVarType.eIO_VAR_TYPE_INT : eIoVarType.eIO_VAR_TYPE_BOOL;
+			module.nInType[0] = (banks & 1) != 0 ? eIoVarType.integer : eIoVarType.bit;
+			module.nInType[1] = (banks & 2) != 0 ? eIoVarType.integer : eIoVarType.bit;
+			module.nOutType[0] = (banks & 4) != 0 ? eIoVarType.integer : eIoVarType.bit;
+			module.nOutType[1] = (banks & 8) != 0 ? eIoVarType.integer : eIoVarType.bit;
 		}
 	}
 }
