@@ -284,52 +284,52 @@ namespace iofn
 			// write only bytes 0 and 1.
 			switch( unit_type )
 			{
-				case 0x02:						// FN-X16TS
+				case IodManager.TYPE_X16TS:
 					// Only the first input type is written for single-word modules. The second
 					// entry is kept in memory but is lost on a round trip.
 					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x04:						// FN-X32TS
+				case IodManager.TYPE_X32TS:
 					// Input 2 goes to 0x04 (bits 2-3) and input 1 to 0x01 (bits 0-1), matching the
 					// masks used in FromBytes.
 					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
-				case 0x08:					// FN-Y08RL
+				case IodManager.TYPE_Y08RL:
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x10:					// FN-Y16SK
+				case IodManager.TYPE_Y16SK:
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x50:					// FN-Y16SC
+				case IodManager.TYPE_Y16SC:
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x09:					// FN-XY08TS
+				case IodManager.TYPE_XY08TS:
 					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x12:					//FN-XY16SK
+				case IodManager.TYPE_XY16SK:
 					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x52:					//FN-XY16SC
+				case IodManager.TYPE_XY16SC:
 					bytes[2] = (byte)( ( nInType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					bytes[3] = (byte)( ( nOutType[0] == eIoVarType.bit ) ? 0x00 : 0x01 );
 					break;
-				case 0x24:					//FN-XY32SK
+				case IodManager.TYPE_XY32SK:
 					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
-				case 0x64:					//FN-XY32SC
+				case IodManager.TYPE_XY32SC:
 					bytes[2] = (byte)( (( nInType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nInType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					bytes[3] = (byte)( (( nOutType[1] == eIoVarType.bit ) ? 0x0 : 0x04) | (( nOutType[0] == eIoVarType.bit ) ? 0x0 : 0x01) );
 					break;
-				case 0x81:					//FN-AD02AH					
+				case IodManager.TYPE_AD02AH:
 					// Shifts are not masked, so each value must fit its field: action 0-1, range
 					// 0-3, filter 0-1, sample 0-15. A sample of 16 would set the filter bit.
 					bytes[2] = (byte)( ( nAD02_Action << 7 ) | ( nAD02_Range[0] << 5 ) | ( nAD02_Fil[0] << 4 ) | nAD02_Sample[0] );
 					bytes[3] = (byte)( ( nAD02_Range[1] << 5 ) | ( nAD02_Fil[1] << 4 ) | nAD02_Sample[1] );
 					break;
-				case 0x82:					//FN-AD04AH
+				case IodManager.TYPE_AD04AH:
 					// Filter is 0-3 in bits 5-6, sample 0-15 in bits 0-3 and MaxMin 0-1 in bit 7.
 					// Bit 4 is always written as zero.
 					bytes[2] = (byte)( ( nAD04_MaxMin[0] << 7 ) | ( nAD04_Fil[0] << 5 ) | nAD04_Sample[0] );
@@ -337,14 +337,14 @@ namespace iofn
 					bytes[4] = (byte)( ( nAD04_MaxMin[2] << 7 ) | ( nAD04_Fil[2] << 5 ) | nAD04_Sample[2] );
 					bytes[5] = (byte)( ( nAD04_MaxMin[3] << 7 ) | ( nAD04_Fil[3] << 5 ) | nAD04_Sample[3] );
 					break;
-				case 0x88:					//FN-DA02AH
+				case IodManager.TYPE_DA02AH:
 					bytes[2] = (byte)( ( nDA02_Action << 7) | ( nDA02_Range[0] << 5 ) );
 					// Only the range goes into the second byte; action is carried in bytes[2]
 					// alone.
 					bytes[3] = (byte)( nDA02_Range[1] << 5 );
 					break;
 					
-				case 0xc0:					//FN-HC10SK
+				case IodManager.TYPE_HC10SK:
 					// Count type must be 0-3, counter1 0-3 and counter2 0-3, or the bits overlap.
 					// bytes[2] bit 5 and bit 2 are always zero.
 					bytes[2] = (byte)( ( nCountType << 6 ) | ( nCounter1 << 3 ) | nCounter2 );
@@ -433,7 +433,7 @@ namespace iofn
 				switch( unit_type )
 				{
 										
-					case 0x02:					// FN-X16TS
+					case IodManager.TYPE_X16TS:
 						{
 							//入力1がビットならば16点、ワードならば1点
 							if(nInType[0] == eIoVarType.bit)
@@ -447,7 +447,7 @@ namespace iofn
 						}
 						break;
 				
-					case 0x04:					// FN-X32TS
+					case IodManager.TYPE_X32TS:
 						{
 							//入力1がビットならば16点、ワードならば1点
 							if(nInType[0] == eIoVarType.bit)
@@ -471,7 +471,7 @@ namespace iofn
 						}
 						break;
 					
-					case 0x08:					// FN-Y08RL
+					case IodManager.TYPE_Y08RL:
 						{
 							//出力1がビットならば8点、ワードならば1点
 							if(nOutType[0] == eIoVarType.bit)
@@ -485,8 +485,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x10:					// FN-Y16SK
-					case 0x50:					// FN-Y16SC
+					case IodManager.TYPE_Y16SK:
+					case IodManager.TYPE_Y16SC:
 						{
 							//出力1がビットならば16点、ワードならば1点
 							if(nOutType[0] == eIoVarType.bit)
@@ -500,7 +500,7 @@ namespace iofn
 						}
 						break;
 
-					case 0x09:					// FN-XY08TS
+					case IodManager.TYPE_XY08TS:
 						{
 							//入力1がビットならば8点、ワードならば1点
 							if(nInType[0] == eIoVarType.bit)
@@ -524,8 +524,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x12:					// FN-XY16SK
-					case 0x52:					// FN-XY16SC
+					case IodManager.TYPE_XY16SK:
+					case IodManager.TYPE_XY16SC:
 						{
 							//入力1がビットならば16点、ワードならば1点
 							if(nInType[0] == eIoVarType.bit)
@@ -549,8 +549,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x24:					// FN-XY32SK
-					case 0x64:					// FN-XY32SC
+					case IodManager.TYPE_XY32SK:
+					case IodManager.TYPE_XY32SC:
 						{
 							//入力1がビットならば16点、ワードならば1点
 							if(nInType[0] == eIoVarType.bit)
@@ -594,7 +594,7 @@ namespace iofn
 						}
 						break;
 					
-					case 0x81:					// FN-AD02AH
+					case IodManager.TYPE_AD02AH:
 						{
 							// Action 0 needs one word per channel; any other value leaves a single
 							// word.
@@ -612,14 +612,14 @@ namespace iofn
 						
 						break;	
 
-					case 0x82:					// FN-AD04AH
+					case IodManager.TYPE_AD04AH:
 						{
 							//入力4ワードが必要
 							nSum += 4;	
 						}
 						break;
 					
-					case 0x88:					// FN-DA02AH
+					case IodManager.TYPE_DA02AH:
 						{
 							if(nDA02_Action == 0)	//動作設定が「同時動作」ならば、
 							{
@@ -634,14 +634,14 @@ namespace iofn
 						}
 						break;
 					
-					case 0x90:					// FN-DA04AH
+					case IodManager.TYPE_DA04AH:
 						{
 							//出力4ワードが必要
 							nSum += 4;
 						}											
 						break;
 					
-					case 0xc0:					// FN-HC10SK
+					case IodManager.TYPE_HC10SK:
 						{
 							// Count mode 0 needs 7 words, and every other mode value, including
 							// unused ones, needs 6.
@@ -656,7 +656,7 @@ namespace iofn
 						}											
 						break;
 
-					case 0xC1:					// FN-PC10SK
+					case IodManager.TYPE_PC10SK:
 						{
 							nSum += 10;
 						}											
@@ -688,18 +688,18 @@ namespace iofn
 					switch( unit_type )
 					{				
 															
-						case 0x02:					// GeneralDI
+						case IodManager.TYPE_GENERAL_DI:
 							// Warning unit names come from the resource table, while the model
 							// names below are literal and not localized.
 							return rm.GetString( NAME_GENERAL_DI );
 					
-						case 0x10:					// GeneralDO
+						case IodManager.TYPE_GENERAL_DO:
 							return rm.GetString( NAME_GENERAL_DO );
 					
-						case 0x12:					// GeneralDIO
+						case IodManager.TYPE_GENERAL_DIO:
 							return rm.GetString( NAME_GENERAL_DIO );
 						
-						case 0x52:					// GeneralAIO
+						case IodManager.TYPE_GENERAL_AIO:
 							return rm.GetString( NAME_GENERAL_AIO );
 
 						default:
@@ -711,52 +711,52 @@ namespace iofn
 				switch( unit_type )
 				{				
 															
-					case 0x02:					// FN-X16TS
+					case IodManager.TYPE_X16TS:
 						return NAME_X16TS;
 					
-					case 0x04:					// FN-X32TS
+					case IodManager.TYPE_X32TS:
 						return NAME_X32TS;
 					
-					case 0x08:					// FN-Y08RL
+					case IodManager.TYPE_Y08RL:
 						return NAME_Y08RL;
 					
-					case 0x10:					// FN-Y16SK
+					case IodManager.TYPE_Y16SK:
 						return NAME_Y16SK;
 					
-					case 0x50:					// FN-Y16SC
+					case IodManager.TYPE_Y16SC:
 						return NAME_Y16SC;
 					
-					case 0x09:					// FN-XY08TS
+					case IodManager.TYPE_XY08TS:
 						return NAME_XY08TS;
 					
-					case 0x12:					// FN-XY16SK
+					case IodManager.TYPE_XY16SK:
 						return NAME_XY16SK;
 					
-					case 0x52:					// FN-XY16SC
+					case IodManager.TYPE_XY16SC:
 						return NAME_XY16SC;
 					
-					case 0x24:					// FN-XY32SK
+					case IodManager.TYPE_XY32SK:
 						return NAME_XY32SK;
 					
-					case 0x64:					// FN-XY32SC
+					case IodManager.TYPE_XY32SC:
 						return NAME_XY32SC;
 					
-					case 0x81:					// FN-AD02AH
+					case IodManager.TYPE_AD02AH:
 						return NAME_AD02AH;
 
-					case 0x82:					// FN-AD04AH
+					case IodManager.TYPE_AD04AH:
 						return NAME_AD04AH;
 					
-					case 0x88:					// FN-DA02AH
+					case IodManager.TYPE_DA02AH:
 						return NAME_DA02AH;
 
-					case 0x90:					// FN-DA04AH
+					case IodManager.TYPE_DA04AH:
 						return NAME_DA04AH;
 					
-					case 0xc0:					// FN-HC10SK
+					case IodManager.TYPE_HC10SK:
 						return NAME_HC10SK;
 
-					case 0xc1:					// FN-PC10SK
+					case IodManager.TYPE_PC10SK:
 						return NAME_PC10SK;
 					
 					default:
@@ -781,7 +781,7 @@ namespace iofn
 				switch( unit_type )
 				{
 																				
-					case 0x02:					// FN-X16TS
+					case IodManager.TYPE_X16TS:
 						// The point count is padded to two characters so that 8- and 16-point
 						// lines line up.
 						ditails = rm.GetString( INPUT_NAME ) + "\r\n " +
@@ -801,7 +801,7 @@ namespace iofn
 						
 						break;
 					
-					case 0x04:					// FN-X32TS
+					case IodManager.TYPE_X32TS:
 						ditails = rm.GetString( INPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
@@ -829,7 +829,7 @@ namespace iofn
 						}
 						break;
 					
-					case 0x08:					// FN-Y08RL
+					case IodManager.TYPE_Y08RL:
 						ditails = rm.GetString( OUTPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 8.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
@@ -844,8 +844,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x10:					// FN-Y16SK
-					case 0x50:					// FN-Y16SC
+					case IodManager.TYPE_Y16SK:
+					case IodManager.TYPE_Y16SC:
 						ditails = rm.GetString( OUTPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 
@@ -860,7 +860,7 @@ namespace iofn
 						}
 						break;
 
-					case 0x09:					// FN-XY08TS
+					case IodManager.TYPE_XY08TS:
 						ditails = rm.GetString( INPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 8.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
@@ -888,8 +888,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x12:					//FN-XY16SK
-					case 0x52:					// FN-XY16SC
+					case IodManager.TYPE_XY16SK:
+					case IodManager.TYPE_XY16SC:
 						ditails = rm.GetString( INPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
@@ -917,8 +917,8 @@ namespace iofn
 						}
 						break;
 					
-					case 0x24:					// FN-XY32SK
-					case 0x64:					// FN-XY32SC
+					case IodManager.TYPE_XY32SK:
+					case IodManager.TYPE_XY32SC:
 						ditails = rm.GetString( INPUT_NAME ) + "\r\n " +
 								  rm.GetString( POINT_NAME ) + ":" + 16.ToString().PadLeft( 2 ) + rm.GetString( POINT_UNIT ) + "\r\n";
 						
@@ -972,7 +972,7 @@ namespace iofn
 						}
 						break;
 					
-					case 0x81:					// FN-AD02AH
+					case IodManager.TYPE_AD02AH:
 						ditails =  "";						
 						// Action 0 lists both channels; otherwise only channel 1 is described.
 						if(nAD02_Action == 0)//動作設定が「同時動作」ならば、
@@ -1057,7 +1057,7 @@ namespace iofn
 							
 						break;	
 
-					case 0x82:					// FN-AD04AH
+					case IodManager.TYPE_AD04AH:
 						ditails =  "";
 	
 						for(count2=0;count2<4;count2++)
@@ -1180,7 +1180,7 @@ namespace iofn
 						}
 						break;
 					
-					case 0x88:					// FN-DA02AH
+					case IodManager.TYPE_DA02AH:
 						ditails =  "";
 
 						// Same channel rule as the two-channel analog input: action 0 shows two
@@ -1219,14 +1219,14 @@ namespace iofn
 						}
 						break;
 					
-					case 0x90:					// FN-DA04AH
+					case IodManager.TYPE_DA04AH:
 						
 						// This module has no settings, so only the resource text for no setup is
 						// shown.
 						ditails =  rm.GetString( SETUP_NOTHING );
 						break;
 					
-					case 0xc0:					// FN-HC10SK
+					case IodManager.TYPE_HC10SK:
 						// Count modes other than 0-2 return this empty string rather than null.
 						ditails =  "";
 						switch(nCountType)
@@ -1485,7 +1485,7 @@ namespace iofn
 						}
 						break;
 
-					case 0xC1:					// FN-PC10SK
+					case IodManager.TYPE_PC10SK:
 						ditails =  rm.GetString( SETUP_NOTHING );
 						break;
 					
@@ -1672,7 +1672,7 @@ namespace iofn
 		/// Used as the unit type for new and reset nodes, and this type also has a warning unit
 		/// name.
 		/// </summary>
-		private const int DEFAULT_TYPE = 0x02;					//デフォルトのタイプ
+		private const int DEFAULT_TYPE = IodManager.TYPE_X16TS;					//デフォルトのタイプ
 		/// <summary>
 		/// Bit 7 of byte 0 marks a warning unit; the ID must stay in the low six bits.
 		/// </summary>

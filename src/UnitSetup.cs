@@ -500,7 +500,7 @@ namespace iofn
 					btIODitails.Enabled = unit.ditails;
 
 					// 32(32+32byte)ユニットの初期値改編
-					if ((int)module.unit_type == 0x52 && module.general_unit == true)
+					if (module.unit_type == IodManager.TYPE_GENERAL_AIO && module.general_unit == true)
 					{
 						module.nInType[0] = ComSystem.IODriver.Library.eIoVarType.LONG;
 						module.nOutType[0] = ComSystem.IODriver.Library.eIoVarType.LONG;
@@ -525,7 +525,7 @@ namespace iofn
             str = module.ditails;
 
 			// ユニット詳細コードにあるユニット詳細フラグ調査
-			if (module.unit_type == 129 || module.unit_type == 130 || module.unit_type == 136)
+			if (module.unit_type == IodManager.TYPE_AD02AH || module.unit_type == IodManager.TYPE_AD04AH || module.unit_type == IodManager.TYPE_DA02AH)
 			{
 				nHpos1 = str.IndexOf("1CH", 0);
 				nHpos2 = str.IndexOf("2CH", 0);
@@ -591,57 +591,57 @@ namespace iofn
 				if (lsUnitType.Text == unit.name)
 				{
 					// Unit ids not listed here open no dialog.
-					switch ((int)unit.id)
+					switch (unit.id)
 					{
-						case 2:
-						case 8:
-						case 16:
-						case 80:
+						case IodManager.TYPE_X16TS:
+						case IodManager.TYPE_Y08RL:
+						case IodManager.TYPE_Y16SK:
+						case IodManager.TYPE_Y16SC:
 							using(DitailsIn dlg = new DitailsIn(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 4:
+						case IodManager.TYPE_X32TS:
 							using(DitailsIn2 dlg = new DitailsIn2(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 9:
-						case 18:
-						case 82:
+						case IodManager.TYPE_XY08TS:
+						case IodManager.TYPE_XY16SK:
+						case IodManager.TYPE_XY16SC:
 							using(DitailsInOut dlg = new DitailsInOut(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 36:
-						case 100:
+						case IodManager.TYPE_XY32SK:
+						case IodManager.TYPE_XY32SC:
 							using(DitailsInOut2 dlg = new DitailsInOut2(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 129:
+						case IodManager.TYPE_AD02AH:
 							using(AD02AH dlg = new AD02AH(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 130:
+						case IodManager.TYPE_AD04AH:
 							using(AD04AH dlg = new AD04AH(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 136:
+						case IodManager.TYPE_DA02AH:
 							using(DA02AH dlg = new DA02AH(module))
 							{
 								dlg.ShowDialog(this);
 							}
 							break;
-						case 192:
+						case IodManager.TYPE_HC10SK:
 							using(HC10SK dlg = new HC10SK(module))
 							{
 								dlg.ShowDialog(this);
