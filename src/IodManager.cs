@@ -298,9 +298,7 @@ namespace iofn
 			m_rm = new ResourceManager( resource, obj_assembly ) ;
 
 			// ドライバ名称を取得する
-			string buf = (string)m_rm.GetString(DRV_NAME, ci ) ;
-			m_rm = new ResourceManager( resource, obj_assembly ) ;
-			return buf ;
+			return m_rm.GetString(DRV_NAME, ci ) ;
 		}
 		//---------------------------------------------------------------------
 		// ドライバー名を返す
@@ -580,7 +578,7 @@ namespace iofn
 				if(chainOfData.Length<3)
 					throw new Exception(string.Format("The range of array is exceeded.\r\nThe size of \"IONodeData[]\" should be {0} or more.", (level+1)));
 				Module module = ((Module)chainOfData[(int)eLevel.eLvlMdl]) ;
-				Terminal terminal = ((Terminal)chainOfData[(int)level]) ;
+				Terminal terminal = ((Terminal)chainOfData[level]) ;
 				vartype = terminal.GetVarType(module) ;
 				iotype = terminal.GetInOutType(module) ;
 				// 正常

@@ -194,14 +194,14 @@ namespace iofn
 			// with varid 65535, instead of throwing.
 			if (bytes.Length >= BINARY_LENGTH)
 			{
-				this.id = (int)bytes[0];
+				this.id = bytes[0];
 				this.index = nIndex;
-				this.DevOffset = (int)bytes[2] << 8 | bytes[1];
-				this.BitNo = (int)bytes[3];
-				this.varid = (int)bytes[5] << 8 | bytes[4];
+				this.DevOffset = bytes[2] << 8 | bytes[1];
+				this.BitNo = bytes[3];
+				this.varid = bytes[5] << 8 | bytes[4];
 				// The mask 0x78 limits atter to 0..15 on read. Any higher value written by
 				// GetBytes does not survive a round trip.
-				this.atter = (int)(bytes[6] & 0x78) >> 3;
+				this.atter = (bytes[6] & 0x78) >> 3;
 				// Any set bit of 0x6 reads as word, but GetBytes only ever writes 2.
 				this.vartype = (bytes[6] & 0x6) == 0 ? eIoVarType.bit : eIoVarType.integer;
 				this.iotype = (bytes[6] & 0x1) == 0 ? eIoInOutType.input : eIoInOutType.output;
@@ -303,8 +303,7 @@ namespace iofn
 							return (TRM_CH_NAME + this.dispno(module).ToString());
 						case UNIT_MOD_ACTUATOR:
 						{
-							int tmp = idxno(module);
-							switch (tmp)
+							switch (idxno(module))
 							{
 								case 0:
 									return TRM_STA_NAME;
@@ -410,8 +409,7 @@ namespace iofn
 					return eIoInOutType.output;
 				case UNIT_MOD_ACTUATOR:
 				{
-					int tmp = idxno(module);
-					switch (tmp)
+					switch (idxno(module))
 					{
 						case 0:
 							return eIoInOutType.input;
