@@ -292,13 +292,13 @@ namespace iofn
 		public static string _GetDriverName(CultureInfo ci)
 		{
 			Assembly obj_assembly ;
-			ResourceManager m_rm ;
+			ResourceManager rm ;
 			obj_assembly = Assembly.GetExecutingAssembly() ;
 			string resource = obj_assembly.GetName().Name + ".StringTbl" ;
-			m_rm = new ResourceManager( resource, obj_assembly ) ;
+			rm = new ResourceManager( resource, obj_assembly ) ;
 
 			// ドライバ名称を取得する
-			return m_rm.GetString(DRV_NAME, ci ) ;
+			return rm.GetString(DRV_NAME, ci ) ;
 		}
 		//---------------------------------------------------------------------
 		// ドライバー名を返す

@@ -561,15 +561,15 @@ namespace iofn
         }
         private void btnSetupDriver_Click(object sender, System.EventArgs e)
         {
-            Driver dynamicMod = rootNode.Data as Driver;
-            DrvSetup drvSetup = new DrvSetup(dynamicMod);
+            Driver drv = rootNode.Data as Driver;
+            DrvSetup drvSetup = new DrvSetup(drv);
 
 			if (drvSetup.ShowDialog(this.Parent) == DialogResult.OK)
 			{
 				// The driver object itself goes to the dialog, not a clone, and only the caption
 				// is refreshed because the module list does not change.
-				manager.NeedToUpdateNode(dynamicMod.ID, dynamicMod.Level,
-					rootNode.ChainOfData, dynamicMod, false, false);
+				manager.NeedToUpdateNode(drv.ID, drv.Level,
+					rootNode.ChainOfData, drv, false, false);
 				lbDriverName.Text = manager.GetCaption(0, rootNode.ChainOfData, IodManager.CaptionType.LongCaption);
 				lbDriverName.Text += "\r\n" + (rootNode.Data as Driver).GetDetails();
             }

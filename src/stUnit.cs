@@ -1,8 +1,7 @@
 namespace iofn
 {
     /// <summary>
-    /// Describes one expansion unit kind. The constructor parameters follow the field order: id,
-    /// name, count, category, ditails, usd_sno, general_unit.
+    /// Describes one expansion unit kind.
     /// </summary>
     public class stUnit
     {
@@ -21,15 +20,15 @@ namespace iofn
         /// <summary>標準ユニットかどうか</summary>
         public bool general_unit;
 
-        public stUnit(int a, string b, int c, int d, bool e, int f, bool g)
+        public stUnit(int id, string name, int count, int category, bool ditails, int usd_sno, bool general_unit)
         {
-            id = a;
-            name = b;
-            count = c;
-            category = d;
-            ditails = e;
-            usd_sno = f;
-            general_unit = g;
+            this.id = id;
+            this.name = name;
+            this.count = count;
+            this.category = category;
+            this.ditails = ditails;
+            this.usd_sno = usd_sno;
+            this.general_unit = general_unit;
         }
     }
 }
