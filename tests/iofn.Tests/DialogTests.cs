@@ -7,7 +7,7 @@ using Xunit;
 
 namespace iofn.Tests
 {
-	/// <summary>J12: the unit detail dialogs, each loading a module and writing back on OK; and the forms' layout.</summary>
+	/// <summary>The unit detail dialogs, each loading a module and writing back on OK; and the forms' layout.</summary>
 	public class DialogTests
 	{
 		static Module NewModule(int unitType)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace iofn.Tests
 {
-	/// <summary>J1 to J6: what the host asks of the driver, and the rules the answers rest on.</summary>
+	/// <summary>What the host asks of the driver, and the rules the answers rest on.</summary>
 	public class DriverTests
 	{
 		static readonly CultureInfo ci = CultureInfo.InvariantCulture;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace iofn.Tests
 {
-	/// <summary>J7 to J11: the driver setup page inside the host's window.</summary>
+	/// <summary>The driver setup page inside the host's window.</summary>
 	public class SetupPageTests
 	{
 		readonly IodManager manager = new IodManager();
