@@ -128,7 +128,7 @@ namespace iofn
 			// The identifier takes the new index.
 			id = nIndex;
 			index=nIndex;
-			speed = 0;
+			speed = SPEED_6MBPS;
 		}
 		
 

@@ -222,7 +222,7 @@ namespace iofn
 				new stUnit(TYPE_GENERAL_AIO,NAME_GENERAL_AIO,    32, 4 ,false,1,true)
 			} ;
 
-		private System.Drawing.Image[] images = new System.Drawing.Image[3] ;
+		private System.Drawing.Image[] images = new System.Drawing.Image[LVL_COUNT] ;
 
 
 		///////////////////////////////////////////////////////////////////////
@@ -520,7 +520,7 @@ namespace iofn
 			StringBuilder sb = new StringBuilder();
 			// Only points (level 2) have an IEC address; driver and module levels return an empty
 			// string.
-			if(level==2)
+			if((eLevel)level==eLevel.eLvlTrm)
 			{
 				Module module = ((Module)chainOfData[(int)eLevel.eLvlMdl]);
 				Terminal term = ((Terminal)chainOfData[(int)eLevel.eLvlTrm]);
@@ -556,7 +556,7 @@ namespace iofn
 				throw new Exception(string.Format("The range of array is exceeded.\r\nThe size of \"IONodeData[]\" should be {0} or more.", (level+1)));
 
 			// Levels outside 0 to 2 have no icon; the images array holds exactly three entries.
-			if ( 0 > level || level >=3 )
+			if ( 0 > level || level >=LVL_COUNT )
 			{ return null; }
 
 			// 階層以外のパラメータは無い
@@ -572,7 +572,7 @@ namespace iofn
 			if(chainOfData==null)
 				throw new Exception("\"IONodeData[]\" should not null");
 
-			if(level==2)
+			if((eLevel)level==eLevel.eLvlTrm)
 			{
 				// This checks for three entries directly because this branch runs only at level 2.
 				if(chainOfData.Length<3)
@@ -619,7 +619,7 @@ namespace iofn
 			if(chainOfData.Length<level+1)
 				throw new Exception(string.Format("The range of array is exceeded.\r\nThe size of \"IONodeData[]\" should be {0} or more.", (level+1)));
 
-			if ( 1 == level )
+			if ( eLevel.eLvlMdl == (eLevel)level )
 			{
 				// モジュールノードの時 ***************************
 				int count ;
@@ -674,7 +674,7 @@ namespace iofn
 					}
 				}
 			}
-			else if ( 2 == level )
+			else if ( eLevel.eLvlTrm == (eLevel)level )
 			{
 				// ターミナルノードの時 ***************************
 				Module current = (Module)chainOfData[(int)eLevel.eLvlMdl] ;
